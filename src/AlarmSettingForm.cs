@@ -331,7 +331,8 @@ namespace DesktopTimer
             SettingRW["SnoozeInterval"] = SnoozeNum.Value.ToString();
             SettingRW["SoundFilePath"] = SoundFilePath;
             SettingRW["SoundVolume"] = VolumeValue.Value.ToString();
-            SettingRW["Message"] = MessageText.Text;
+            // 改行は Save と同じく \n の2文字にして1行で保存する
+            SettingRW["Message"] = MessageText.Text.Replace("\r\n", "\n").Replace("\n", "\\n");
 
             // Setting DialogResult closes the modal dialog. Reflection then copies the written
             // values into the properties, just as Load calls it before reading them.

@@ -11,7 +11,7 @@ namespace DesktopTimer
     /// hold parsed values. Reflection copies the dictionary into the fields, and Save copies the
     /// fields into the dictionary.
     /// </summary>
-    public class AlarmSettingRW : FileRW.SettingFileRW {
+    public partial class AlarmSettingRW : FileRW.SettingFileRW {
 
         #region フィールド・プロパティ
 

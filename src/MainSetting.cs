@@ -1696,6 +1696,7 @@ namespace DesktopTimer
             if (aduialog.ShowDialog() == DialogResult.OK)
             {
                 this.AlarmSettingRWList[SettingIndex] = aduialog.SettingRW;
+                this.AlarmList.Items[SettingIndex] = aduialog.SettingRW.Name;
                 this.WriteAlarmIni();
                 // Clearing and then restoring the selection fires SelectedIndexChanged even though
                 // the index does not change, so the edited entry is shown again.
@@ -1729,6 +1730,7 @@ namespace DesktopTimer
             // Reading back the copied file gives the new entry the same settings and name as the
             // original.
             aingsetting.ReadSettingAll();
+            aingsetting.Reflection();
 
             this.AlarmSettingRWList.Add(aingsetting);
             this.AlarmList.Items.Add(aingsetting.Name);
