@@ -25,6 +25,18 @@ namespace DesktopTimer.Tests
         }
 
         /// <summary>
+        /// 分や日の変わり目でアラームの判定が変わらないよう、余裕のある現在時刻を待って返す
+        /// </summary>
+        static DateTime SafeNow()
+        {
+            while (DateTime.Now.Second >= 55 || DateTime.Now.AddMinutes(3).Date != DateTime.Today)
+            {
+                System.Threading.Thread.Sleep(1000);
+            }
+            return DateTime.Now;
+        }
+
+        /// <summary>
         /// アラーム設定ファイルを1つ書き、Alarm.ini に載せる
         /// </summary>
         static void WriteAlarm(string file, string name, DateTime time)
@@ -37,23 +49,18 @@ namespace DesktopTimer.Tests
             File.WriteAllLines("Alarm.ini", new[] { file });
         }
 
-        static void Click(object form, string handler)
-        {
-            Private.Call(form, handler, null, EventArgs.Empty);
-        }
-
         [Fact]
         public void CopyShowsTheOriginalNameAndSchedulesItsSettings()
         {
             using (new WorkFolder())
             {
-                DateTime soon = DateTime.Now.AddMinutes(3);
+                DateTime soon = SafeNow().AddMinutes(3);
                 WriteAlarm("a1", "朝", soon);
                 MainSetting main = Ui.Start();
                 ListBox list = Private.Get<ListBox>(main, "AlarmList");
                 List<AlarmSettingRW> alarms = Private.Get<List<AlarmSettingRW>>(main, "AlarmSettingRWList");
 
-                Click(main, "AlarmCopyButton_Click");
+                Ui.Click(main, "AlarmCopyButton_Click");
 
                 Assert.Equal(new[] { "朝", "朝" }, list.Items.Cast<string>());
                 Assert.Equal(soon.Minute, alarms[1].Minute);
@@ -68,7 +75,7 @@ namespace DesktopTimer.Tests
         {
             using (new WorkFolder())
             {
-                WriteAlarm("a1", "朝", DateTime.Now.AddMinutes(3));
+                WriteAlarm("a1", "朝", SafeNow().AddMinutes(3));
                 MainSetting main = Ui.Start();
                 using (Ui.OnDialog(d =>
                 {
@@ -76,7 +83,7 @@ namespace DesktopTimer.Tests
                     Private.Get<Button>(d, "OK").PerformClick();
                 }))
                 {
-                    Click(main, "AlarmEditButton_Click");
+                    Ui.Click(main, "AlarmEditButton_Click");
                 }
                 Assert.Equal("夜", Private.Get<ListBox>(main, "AlarmList").Items[0]);
             }
@@ -112,7 +119,7 @@ namespace DesktopTimer.Tests
         [Fact]
         public void SetAlarmSchedulesOnlyOnTheAlarmDay()
         {
-            DateTime soon = DateTime.Now.AddMinutes(3);
+            DateTime soon = SafeNow().AddMinutes(3);
             AlarmSettingRW today = NewAlarm("s1", soon.DayOfWeek, soon);
             today.SetAlarm(true);
             Assert.True(today.AlarmTimer.Enabled);
@@ -126,7 +133,7 @@ namespace DesktopTimer.Tests
         [Fact]
         public void StoppingARingingAlarmSnoozesOrPausesPolling()
         {
-            DateTime now = DateTime.Now;
+            DateTime now = SafeNow();
             AlarmSettingRW snooze = NewAlarm("r1", now.DayOfWeek, now);
             snooze.Snooze = true;
             snooze.SnoozeInterval = 5;
@@ -168,27 +175,27 @@ namespace DesktopTimer.Tests
                 Queue<string> names = new Queue<string>(new[] { "A", "B" });
                 using (Ui.OnDialog(d => FillAndOk(d, names.Dequeue())))
                 {
-                    Click(main, "AlarmAddButton_Click");
-                    Click(main, "AlarmAddButton_Click");
+                    Ui.Click(main, "AlarmAddButton_Click");
+                    Ui.Click(main, "AlarmAddButton_Click");
                 }
                 string[] files = File.ReadAllLines("Alarm.ini");
                 Assert.Equal(new[] { "A", "B" }, list.Items.Cast<string>());
 
-                Click(main, "AlarmUpButton_Click");
+                Ui.Click(main, "AlarmUpButton_Click");
                 Assert.Equal(new[] { "B", "A" }, list.Items.Cast<string>());
                 Assert.Equal(new[] { files[1], files[0] }, File.ReadAllLines("Alarm.ini"));
-                Click(main, "AlarmDownButton_Click");
+                Ui.Click(main, "AlarmDownButton_Click");
                 Assert.Equal(files, File.ReadAllLines("Alarm.ini"));
 
                 list.SelectedIndex = 1;
                 Private.Get<CheckBox>(main, "AlarmEnabledCheck").Checked = false;
-                Click(main, "AlarmEnabledCheck_Click");
+                Ui.Click(main, "AlarmEnabledCheck_Click");
                 Assert.Contains("Enabled=False", File.ReadAllLines(Path.Combine("Alarm", files[1])));
 
                 list.SelectedIndex = 0;
                 using (Ui.OnDialog(d => d.DialogResult = DialogResult.OK))
                 {
-                    Click(main, "AlarmDeleteButton_Click");
+                    Ui.Click(main, "AlarmDeleteButton_Click");
                 }
                 Assert.False(File.Exists(Path.Combine("Alarm", files[0])));
                 Assert.Equal(new[] { files[1] }, File.ReadAllLines("Alarm.ini"));
@@ -229,21 +236,21 @@ namespace DesktopTimer.Tests
         {
             using (new WorkFolder())
             {
-                WriteAlarm("a1", "朝", DateTime.Now);
+                WriteAlarm("a1", "朝", SafeNow());
                 MainSetting main = Ui.Start();
                 AlarmSettingRW alarm = Private.Get<List<AlarmSettingRW>>(main, "AlarmSettingRWList")[0];
                 alarm.SetAlarm(true);
                 Assert.True(alarm.AlarmNow);
-                Click(main, "DesktopTimerNotifyIcon_BalloonTipClicked");
+                Ui.Click(main, "DesktopTimerNotifyIcon_BalloonTipClicked");
                 Assert.False(alarm.AlarmNow);
 
                 alarm.Snooze = true;
                 alarm.SetAlarm(true);
-                Click(main, "MainContextMenu_Opened");
+                Ui.Click(main, "MainContextMenu_Opened");
                 Assert.False(alarm.AlarmNow);
                 Assert.True(alarm.IsSnooze);
                 Assert.True(Private.Get<ToolStripMenuItem>(main, "SnoozeStopToolStripMenuItem").Enabled);
-                Click(main, "SnoozeStopToolStripMenuItem_Click");
+                Ui.Click(main, "SnoozeStopToolStripMenuItem_Click");
                 Assert.False(alarm.IsSnooze);
                 Assert.Equal("", alarm.SoundPlayer.URL);
             }

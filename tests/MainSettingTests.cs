@@ -62,11 +62,6 @@ namespace DesktopTimer.Tests
             }
         }
 
-        static void Click(object target, string handler)
-        {
-            Private.Call(target, handler, null, System.EventArgs.Empty);
-        }
-
         static DisplayForm Display(MainSetting main)
         {
             return Private.Get<BackgroundForm>(main, "BForm").Display;
@@ -84,7 +79,7 @@ namespace DesktopTimer.Tests
                 Assert.Equal("", Display(main).TFormat1);
 
                 Private.Call(main, "MessageText1_MouseDown", text1, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
-                Click(main, "ReplaseStringToolStripMenuItem_DropDownOpened");
+                Ui.Click(main, "ReplaseStringToolStripMenuItem_DropDownOpened");
                 Assert.True(replase.DropDownItems[0].Available);
                 Assert.False(replase.DropDownItems[31].Available);
                 Private.Call(main, "ReplaseStringToolStripMenuItem_DropDownItemClicked", replase,
@@ -92,13 +87,13 @@ namespace DesktopTimer.Tests
                 Assert.Equal("$hh%", text1.Text);
                 Assert.Equal("$hh%", Display(main).TFormat1);
 
-                Click(main, "StopWatchToolStripMenuItem_Click");
-                Click(main, "ReplaseStringToolStripMenuItem_DropDownOpened");
+                Ui.Click(main, "StopWatchToolStripMenuItem_Click");
+                Ui.Click(main, "ReplaseStringToolStripMenuItem_DropDownOpened");
                 Assert.False(replase.DropDownItems[0].Available);
                 Assert.True(replase.DropDownItems[32].Available);
 
-                Click(main, "AllSelectToolStripMenuItem_Click");
-                Click(main, "DeleteToolStripMenuItem_Click");
+                Ui.Click(main, "AllSelectToolStripMenuItem_Click");
+                Ui.Click(main, "DeleteToolStripMenuItem_Click");
                 Assert.Equal("", Display(main).TFormat1);
             }
         }
@@ -148,7 +143,7 @@ namespace DesktopTimer.Tests
 
                 using (Ui.OnDialog(d => d.DialogResult = DialogResult.OK))
                 {
-                    Click(main, "DeleteButton_Click");
+                    Ui.Click(main, "DeleteButton_Click");
                 }
                 Assert.Null(bform.TimerBackgroundImage.Image);
                 Assert.False(bform.Visible);
@@ -169,7 +164,7 @@ namespace DesktopTimer.Tests
                 Assert.Equal(25, size1.Value);
                 Assert.Equal("$hh%:$mm%:$ss%", Display(main).TFormat2);
 
-                Click(main, "ClockToolStripMenuItem_Click");
+                Ui.Click(main, "ClockToolStripMenuItem_Click");
                 Assert.Equal(DisplayForm.ClockMode, Display(main).Mode);
                 Assert.Equal(40, size1.Value);
             }
@@ -182,15 +177,15 @@ namespace DesktopTimer.Tests
             {
                 MainSetting main = Ui.Start();
                 DisplayForm display = Display(main);
-                Click(main, "TimerToolStripMenuItem_Click");
+                Ui.Click(main, "TimerToolStripMenuItem_Click");
                 Assert.Equal(180, display.TimerCount);
                 Private.Call(main, "DefaultSoundToolStripMenuItem_DropDownItemClicked", null,
                     new ToolStripItemClickedEventArgs(new ToolStripMenuItem("Bell.wav")));
 
-                Click(main, "StartToolStripMenuItem_Click");
+                Ui.Click(main, "StartToolStripMenuItem_Click");
                 Assert.True(display.DTimer.Enabled);
                 Assert.Equal(1000, display.DTimer.Interval);
-                Click(main, "MainContextMenu_Opened");
+                Ui.Click(main, "MainContextMenu_Opened");
                 Assert.False(display.DTimer.Enabled);
 
                 display.TimerCount = 1;
@@ -199,7 +194,7 @@ namespace DesktopTimer.Tests
                 Assert.False(display.DTimer.Enabled);
                 Assert.Equal(Path.Combine("Sound", "Bell.wav"), display.SoundPlayer.URL);
 
-                Click(main, "TimerResetToolStripMenuItem_Click");
+                Ui.Click(main, "TimerResetToolStripMenuItem_Click");
                 Assert.Equal(180, display.TimerCount);
             }
         }
@@ -225,7 +220,7 @@ namespace DesktopTimer.Tests
                 Assert.Equal(30, Private.Get<TrackBar>(main, "VolumeBar").Value);
                 Assert.Equal(30, display.SoundPlayer.settings.volume);
 
-                Click(main, "SoundCancelToolStripMenuItem_Click");
+                Ui.Click(main, "SoundCancelToolStripMenuItem_Click");
                 Assert.Equal("", display.SoundFilePath);
                 Assert.False(test.Enabled);
             }
@@ -238,7 +233,7 @@ namespace DesktopTimer.Tests
             {
                 MainSetting main = Ui.Start();
                 DisplayForm display = Display(main);
-                Click(main, "StopWatchToolStripMenuItem_Click");
+                Ui.Click(main, "StopWatchToolStripMenuItem_Click");
                 MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
                 MouseEventArgs middle = new MouseEventArgs(MouseButtons.Middle, 1, 0, 0, 0);
 
@@ -251,7 +246,7 @@ namespace DesktopTimer.Tests
                 Private.Call(display, "TimerImage_MouseUp", null, middle);
                 Assert.Equal(1, display.LapTime.LapList.Items.Count);
 
-                Click(main, "StopWatchResetToolStripMenuItem_Click");
+                Ui.Click(main, "StopWatchResetToolStripMenuItem_Click");
                 Assert.Equal(0, display.DStopWatch.ElapsedMilliseconds);
                 Assert.Equal(0, display.LapTime.LapList.Items.Count);
             }
@@ -266,7 +261,7 @@ namespace DesktopTimer.Tests
                 string title = null;
                 using (Ui.OnDialog(d => { title = d.Text; d.Close(); }))
                 {
-                    Click(main, "VersionToolStripMenuItem_Click");
+                    Ui.Click(main, "VersionToolStripMenuItem_Click");
                 }
                 Assert.Equal("バージョン情報", title);
             }
@@ -289,10 +284,10 @@ namespace DesktopTimer.Tests
                 Drag(display, 30, 20);
                 Assert.Equal(new Point(130, 120), display.Location);
 
-                Click(main, "Cancel_Click");
+                Ui.Click(main, "Cancel_Click");
                 Assert.False(main.Visible);
                 Assert.False(main.IsDisposed);
-                Click(main, "SettingToolStripMenuItem_Click");
+                Ui.Click(main, "SettingToolStripMenuItem_Click");
                 Assert.True(main.Visible);
             }
         }
@@ -314,13 +309,13 @@ namespace DesktopTimer.Tests
             {
                 MainSetting main = Ui.Start();
                 DisplayForm display = Display(main);
-                Click(main, "StopWatchToolStripMenuItem_Click");
+                Ui.Click(main, "StopWatchToolStripMenuItem_Click");
                 display.SetStopWatchLap(1000);
                 display.SetStopWatchLap(2500);
-                Click(main, "LapTimeToolStripMenuItem_Click");
+                Ui.Click(main, "LapTimeToolStripMenuItem_Click");
                 Assert.True(display.LapTime.Visible);
 
-                Click(display.LapTime, "CopyButton_Click");
+                Ui.Click(display.LapTime, "CopyButton_Click");
                 string nl = System.Environment.NewLine;
                 Assert.Equal("1\t00:00:01.000\t00:00:01.000" + nl + "2\t00:00:01.500\t00:00:02.500" + nl, Clipboard.GetText());
 

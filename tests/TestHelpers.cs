@@ -87,6 +87,14 @@ namespace DesktopTimer.Tests
         }
 
         /// <summary>
+        /// ボタンやメニューのイベント処理を呼ぶ
+        /// </summary>
+        public static void Click(object target, string handler)
+        {
+            Private.Call(target, handler, null, EventArgs.Empty);
+        }
+
+        /// <summary>
         /// メッセージを処理しながら待つ
         /// </summary>
         public static void Wait(int milliseconds)
