@@ -14,7 +14,7 @@ namespace DesktopTimer.Tests
             using (new WorkFolder())
             {
                 MainSetting main = Ui.Start();
-                DisplayForm display = Private.Get<BackgroundForm>(main, "BForm").Display;
+                DisplayForm display = Display(main);
                 Assert.True(Directory.Exists("Alarm"));
                 Assert.True(main.Visible);
                 Assert.True(display.Visible);
@@ -55,7 +55,7 @@ namespace DesktopTimer.Tests
                 main = Ui.Start();
                 Assert.Equal("$HH%時", Private.Get<RichTextBox>(main, "MessageText1").Text);
                 Assert.Equal(7, Private.Get<NumericUpDown>(main, "MinuteNum").Value);
-                Assert.Equal(7 * 60, Private.Get<BackgroundForm>(main, "BForm").Display.TimerCount);
+                Assert.Equal(7 * 60, Display(main).TimerCount);
                 // 起動時に設定画面を表示しない設定なので、すぐに隠れる
                 Ui.Wait(300);
                 Assert.False(main.Visible);
