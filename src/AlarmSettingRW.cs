@@ -269,6 +269,7 @@ namespace DesktopTimer
             // A reset clears any ringing or snooze state before scheduling again.
             if (reset) {
                 AlarmStop();
+                AlarmTimer.Stop();
                 SoundPlayer.URL = "";
                 IsSnooze = false;
                 AlarmNow = false;
@@ -429,6 +430,7 @@ namespace DesktopTimer
         public void SnoozeStop() {
             // スヌーズが実践されている場合
             if ( IsSnooze ) {
+                AlarmTimer.Stop();
                 SoundPlayer.URL = "";
                 IsSnooze = false;
                 AlarmNow = false;

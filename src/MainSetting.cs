@@ -1702,8 +1702,9 @@ namespace DesktopTimer
                 // the index does not change, so the edited entry is shown again.
                 this.AlarmList.SelectedIndex = -1;
                 this.AlarmList.SelectedIndex = SettingIndex;
-                this.AlarmSettingRWList[this.AlarmList.SelectedIndex].SetAlarm(true);
             }
+            // The dialog stops the alarm whatever its result, so it is scheduled again here.
+            this.AlarmSettingRWList[SettingIndex].SetAlarm(true);
         }
 
         /// <summary>

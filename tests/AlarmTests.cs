@@ -71,12 +71,20 @@ namespace DesktopTimer.Tests
         }
 
         [Fact]
-        public void EditShowsTheNewNameInTheList()
+        public void EditShowsTheNewNameAndACancelledEditStaysScheduled()
         {
             using (new WorkFolder())
             {
                 WriteAlarm("a1", "朝", SafeNow().AddMinutes(3));
                 MainSetting main = Ui.Start();
+                AlarmSettingRW alarm = Private.Get<List<AlarmSettingRW>>(main, "AlarmSettingRWList")[0];
+                using (Ui.OnDialog(d => Private.Get<Button>(d, "Cancel").PerformClick()))
+                {
+                    Ui.Click(main, "AlarmEditButton_Click");
+                }
+                Assert.True(alarm.AlarmTimer.Enabled);
+                Assert.InRange(alarm.AlarmTimer.Interval, 120000, 180000);
+
                 using (Ui.OnDialog(d =>
                 {
                     Private.Get<TextBox>(d, "NameText").Text = "夜";
@@ -156,10 +164,12 @@ namespace DesktopTimer.Tests
         /// <summary>
         /// アラーム設定ダイアログを警告の出ない内容で OK する
         /// </summary>
-        static void FillAndOk(Form dialog, string name)
+        static void FillAndOk(Form dialog, string name, DateTime time)
         {
             Private.Get<TextBox>(dialog, "NameText").Text = name;
-            Private.Get<CheckBox>(dialog, "MonCheck").Checked = true;
+            Private.Get<CheckBox>(dialog, time.DayOfWeek.ToString().Substring(0, 3) + "Check").Checked = true;
+            Private.Get<NumericUpDown>(dialog, "HourNum").Value = time.Hour;
+            Private.Get<NumericUpDown>(dialog, "MinuteNum").Value = time.Minute;
             ((AlarmSettingForm)dialog).SoundFilePath = "Sound/Bell.wav";
             Private.Get<TextBox>(dialog, "MessageText").Text = "起きる";
             Private.Get<Button>(dialog, "OK").PerformClick();
@@ -170,14 +180,18 @@ namespace DesktopTimer.Tests
         {
             using (new WorkFolder())
             {
+                DateTime soon = SafeNow().AddMinutes(3);
                 MainSetting main = Ui.Start();
                 ListBox list = Private.Get<ListBox>(main, "AlarmList");
+                List<AlarmSettingRW> alarms = Private.Get<List<AlarmSettingRW>>(main, "AlarmSettingRWList");
                 Queue<string> names = new Queue<string>(new[] { "A", "B" });
-                using (Ui.OnDialog(d => FillAndOk(d, names.Dequeue())))
+                using (Ui.OnDialog(d => FillAndOk(d, names.Dequeue(), soon)))
                 {
                     Ui.Click(main, "AlarmAddButton_Click");
                     Ui.Click(main, "AlarmAddButton_Click");
                 }
+                AlarmSettingRW a = alarms[0], b = alarms[1];
+                Assert.True(a.AlarmTimer.Enabled && b.AlarmTimer.Enabled);
                 string[] files = File.ReadAllLines("Alarm.ini");
                 Assert.Equal(new[] { "A", "B" }, list.Items.Cast<string>());
 
@@ -191,6 +205,7 @@ namespace DesktopTimer.Tests
                 Private.Get<CheckBox>(main, "AlarmEnabledCheck").Checked = false;
                 Ui.Click(main, "AlarmEnabledCheck_Click");
                 Assert.Contains("Enabled=False", File.ReadAllLines(Path.Combine("Alarm", files[1])));
+                Assert.False(b.AlarmTimer.Enabled);
 
                 list.SelectedIndex = 0;
                 using (Ui.OnDialog(d => d.DialogResult = DialogResult.OK))
@@ -199,6 +214,7 @@ namespace DesktopTimer.Tests
                 }
                 Assert.False(File.Exists(Path.Combine("Alarm", files[0])));
                 Assert.Equal(new[] { files[1] }, File.ReadAllLines("Alarm.ini"));
+                Assert.False(a.AlarmTimer.Enabled);
 
                 MainSetting next = Ui.Start();
                 Assert.Equal(new[] { "B" }, Private.Get<ListBox>(next, "AlarmList").Items.Cast<string>());
@@ -252,6 +268,7 @@ namespace DesktopTimer.Tests
                 Assert.True(Private.Get<ToolStripMenuItem>(main, "SnoozeStopToolStripMenuItem").Enabled);
                 Ui.Click(main, "SnoozeStopToolStripMenuItem_Click");
                 Assert.False(alarm.IsSnooze);
+                Assert.False(alarm.AlarmTimer.Enabled);
                 Assert.Equal("", alarm.SoundPlayer.URL);
             }
         }
