@@ -191,6 +191,7 @@ namespace DesktopTimer
                 SelectSoundText.Text = Path.GetFileName(SoundFilePath);
                 SoundStartStopCheck.Enabled = true;
             }
+            openFileDialog.Dispose();
         }
 
         private void SoundCancelToolStripMenuItem_Click(object sender, EventArgs e)
@@ -322,9 +323,8 @@ namespace DesktopTimer
             SettingRW["Thursday"] = ThuCheck.Checked.ToString();
             SettingRW["Friday"] = FriCheck.Checked.ToString();
             SettingRW["Saturday"] = SatCheck.Checked.ToString();
-            // Only the first ten characters of the culture-formatted value are kept, so the stored
-            // date depends on the current culture's format.
-            SettingRW["Date"] = DateSelect.Value.ToString().Substring(0, 10);
+            // The date alone is stored as yyyy/MM/dd, whatever the current culture's format.
+            SettingRW["Date"] = DateSelect.Value.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
             SettingRW["Hour"] = HourNum.Value.ToString();
             SettingRW["Minute"] = MinuteNum.Value.ToString();
             SettingRW["Snooze"] = SnoozeCheck.Checked.ToString();

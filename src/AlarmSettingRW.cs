@@ -111,7 +111,7 @@ namespace DesktopTimer
             Add(AFriday, Friday.ToString());
             Add(ASaturday, Saturday.ToString());
             // The default date is the full DateTime text, including the time. Save later stores
-            // only the first ten characters.
+            // the date alone.
             Add(ADate, DateTime.Today.ToString());
             Add(AHour, Hour.ToString());
             Add(AMinute, Minute.ToString());
@@ -193,9 +193,8 @@ namespace DesktopTimer
             this[AThursday] = Thursday.ToString();
             this[AFriday] = Friday.ToString();
             this[ASaturday] = Saturday.ToString();
-            // Only the first ten characters of the culture-formatted date are kept, which is meant
-            // to drop the time part.
-            this[ADate] = Date.ToString().Substring(0,10);
+            // The date alone is stored as yyyy/MM/dd, whatever the current culture's format.
+            this[ADate] = Date.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
             this[AHour] = Hour.ToString();
             this[AMinute] = Minute.ToString();
             this[ASnooze] = Snooze.ToString();

@@ -76,7 +76,7 @@ namespace DesktopTimer
             {
                 if (!IsDrag)
                 {
-                    if (DragNowX != this.Left && DragNowY != this.Left)
+                    if (DragNowX != this.Left || DragNowY != this.Top)
                     {
                         IsDrag = true;
                     }

@@ -89,6 +89,7 @@ namespace DesktopTimer
 
             this.DTimer.AutoReset = true;
             this.DTimer.Interval = 1000; //ms,1秒間隔
+            this.DTimer.SynchronizingObject = this; //表示用フォームのスレッドで呼び出す
             this.DTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.TimerEvent);
         }
 
@@ -384,6 +385,8 @@ namespace DesktopTimer
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+                this.DTimer.Dispose();
+                this.SoundPlayer.URL = "";
             }
             base.Dispose(disposing);
         }

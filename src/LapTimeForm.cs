@@ -148,6 +148,8 @@ namespace DesktopTimer
 
         private void LapTimeForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // 終了やシャットダウンの時は閉じる
+            if (e.CloseReason != CloseReason.UserClosing) return;
             // 閉じない
             e.Cancel = true;
             // Hide rather than close so the form keeps its laps and can be shown again.

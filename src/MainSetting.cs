@@ -270,6 +270,7 @@ namespace DesktopTimer
                 // ahead instead of cancelling it and only hiding the window.
                 this.IsExit = true;
                 Application.Exit();
+                return;
             }
 
             // 各種設定画面の表示を設定
@@ -1211,7 +1212,10 @@ namespace DesktopTimer
             if (e.Index == -1) { return; }
             ComboBox cb = (ComboBox)sender;
             // Each font name is drawn in its own typeface at 12 pt as a sample.
-            e.Graphics.DrawString(cb.Items[e.Index].ToString(), new Font(cb.Items[e.Index].ToString(), 12), new System.Drawing.SolidBrush(System.Drawing.Color.Black), e.Bounds.X, e.Bounds.Y);
+            using (Font font = new Font(cb.Items[e.Index].ToString(), 12))
+            {
+                e.Graphics.DrawString(cb.Items[e.Index].ToString(), font, System.Drawing.Brushes.Black, e.Bounds.X, e.Bounds.Y);
+            }
         }
 
         /// <summary>

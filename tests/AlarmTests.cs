@@ -125,6 +125,39 @@ namespace DesktopTimer.Tests
         }
 
         [Fact]
+        public void DateAlarmKeepsItsDateWhenTheCultureWritesTheMonthFirst()
+        {
+            System.Globalization.CultureInfo before = System.Threading.Thread.CurrentThread.CurrentCulture;
+            using (new WorkFolder())
+            {
+                try
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                    Directory.CreateDirectory("Alarm");
+                    AlarmSettingForm dialog = new AlarmSettingForm("d1", null);
+                    dialog.Show();
+                    DateTime day = DateTime.Today.AddYears(1);
+                    day = new DateTime(day.Year, 1, 5);
+                    Private.Get<RadioButton>(dialog, "DateRadio").Checked = true;
+                    Private.Get<DateTimePicker>(dialog, "DateSelect").Value = day;
+                    Private.Get<TextBox>(dialog, "NameText").Text = "単発";
+                    dialog.SoundFilePath = "Sound/Bell.wav";
+                    Private.Get<TextBox>(dialog, "MessageText").Text = "起きる";
+                    Private.Get<Button>(dialog, "OK").PerformClick();
+                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+
+                    AlarmSettingRW read = new AlarmSettingRW("d1", null);
+                    Assert.True(read.Update());
+                    Assert.Equal(day, read.Date);
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = before;
+                }
+            }
+        }
+
+        [Fact]
         public void SetAlarmSchedulesOnlyOnTheAlarmDay()
         {
             DateTime soon = SafeNow().AddMinutes(3);

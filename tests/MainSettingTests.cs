@@ -196,6 +196,17 @@ namespace DesktopTimer.Tests
 
                 Ui.Click(main, "TimerResetToolStripMenuItem_Click");
                 Assert.Equal(180, display.TimerCount);
+
+                // 1秒ごとのカウントダウンは画面のスレッドで描く
+                int ui = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                List<int> threads = new List<int>();
+                display.TimerImage.Invalidated += (s, e) => threads.Add(System.Threading.Thread.CurrentThread.ManagedThreadId);
+                display.TimerCount = 2;
+                Ui.Click(main, "StartToolStripMenuItem_Click");
+                Ui.Wait(2500);
+                Assert.Equal(0, display.TimerCount);
+                Assert.NotEmpty(threads);
+                Assert.All(threads, t => Assert.Equal(ui, t));
             }
         }
 
@@ -249,6 +260,17 @@ namespace DesktopTimer.Tests
                 Ui.Click(main, "StopWatchResetToolStripMenuItem_Click");
                 Assert.Equal(0, display.DStopWatch.ElapsedMilliseconds);
                 Assert.Equal(0, display.LapTime.LapList.Items.Count);
+
+                // 背景を縦にだけドラッグして離しても、ストップウォッチは動かない
+                BackgroundForm bform = Private.Get<BackgroundForm>(main, "BForm");
+                Cursor.Position = new Point(200, 200);
+                Private.Call(bform, "TimerBackgroundImage_MouseDown", null, left);
+                Cursor.Position = new Point(200, 210);
+                Private.Call(bform, "TimerBackgroundImage_MouseMove", null, left);
+                Cursor.Position = new Point(200, 220);
+                Private.Call(bform, "TimerBackgroundImage_MouseMove", null, left);
+                Private.Call(bform, "TimerBackgroundImage_MouseUp", null, left);
+                Assert.False(display.DStopWatch.IsRunning);
             }
         }
 
@@ -322,6 +344,11 @@ namespace DesktopTimer.Tests
                 display.LapTime.Close();
                 Assert.False(display.LapTime.Visible);
                 Assert.False(display.LapTime.IsDisposed);
+
+                // 終了やシャットダウンで閉じる時は止めない
+                FormClosingEventArgs exit = new FormClosingEventArgs(CloseReason.ApplicationExitCall, false);
+                Private.Call(display.LapTime, "LapTimeForm_FormClosing", null, exit);
+                Assert.False(exit.Cancel);
             }
         }
     }
